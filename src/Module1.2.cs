@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using Autodesk.Revit.Proxy.Utility;
 
 internal partial class Module1
 {
@@ -38,6 +39,21 @@ internal partial class Module1
         {
             *nativeObj = managedObj.getNativeObjectAsSurface();
             return;
+        }
+    }
+
+    /// <summary>
+    /// The wrapper borrows the native face with owned set to false. A null face gives a null wrapper.
+    /// </summary>
+    internal static unsafe void MarshalFaceFromNative(GFace* nativeObj, ref Autodesk.Revit.Proxy.DB.FaceProxy managedObj)
+    {
+        if (nativeObj == null)
+        {
+            managedObj = null;
+        }
+        else
+        {
+            managedObj = new Autodesk.Revit.Proxy.DB.FaceProxy(nativeObj, false);
         }
     }
 

@@ -40,7 +40,7 @@ internal unsafe partial class Module1 {
       // label the exception.
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\GeomUtilAPI\inc\APIGNodeProxyTypeConverter.h", 0x73, "APIGNodeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsGNode();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsGNode();
     return;
   }
 
@@ -67,7 +67,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Essentials\EssentialsDBAPI\inc\APIIndependentTagProxyTypeConverter.h", 0x4c, "APIIndependentTagProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsIndependentTag();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsIndependentTag();
     return;
   }
 
@@ -106,7 +106,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APICoverTypeProxyTypeConverter.h", 0x4c, "APICoverTypeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsCoverType();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsCoverType();
     return;
   }
 
@@ -139,7 +139,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\GeomUtilAPI\inc\APICurveLoopProxyTypeConverter.h", 0x4c, "APICurveLoopProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsCurveLoop();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsCurveLoop();
     return;
   }
 
@@ -157,7 +157,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIFabricAreaProxyTypeConverter.h", 0x4c, "APIFabricAreaProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsFabricArea();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsFabricArea();
     return;
   }
 
@@ -217,7 +217,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIFabricWireItemProxyTypeConverter.h", 0x4c, "APIFabricWireItemProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsFabricWireItem();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsFabricWireItem();
     return;
   }
 
@@ -300,7 +300,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarSpliceGeometryProxyTypeConverter.h", 0x50, "APIRebarSpliceGeometryProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarSpliceGeometry();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarSpliceGeometry();
     return;
   }
 
@@ -318,7 +318,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarSpliceOptionsProxyTypeConverter.h", 0x50, "APIRebarSpliceOptionsProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarSpliceOptions();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarSpliceOptions();
     return;
   }
 
@@ -406,7 +406,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarCurvesDataProxyTypeConverter.h", 0x48, "APIRebarCurvesDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarCurvesData();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarCurvesData();
     return;
   }
 
@@ -437,7 +437,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarHandleNameDataProxyTypeConverter.h", 0x48, "APIRebarHandleNameDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarHandleNameData();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarHandleNameData();
     return;
   }
 
@@ -467,7 +467,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarHandlePositionDataProxyTypeConverter.h", 0x48, "APIRebarHandlePositionDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarHandlePositionData();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarHandlePositionData();
     return;
   }
 
@@ -497,7 +497,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarHandlesDataProxyTypeConverter.h", 0x48, "APIRebarHandlesDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarHandlesData();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarHandlesData();
     return;
   }
 
@@ -527,7 +527,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarTrimExtendDataProxyTypeConverter.h", 0x48, "APIRebarTrimExtendDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarTrimExtendData();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarTrimExtendData();
     return;
   }
 
@@ -572,7 +572,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIPathReinforcementProxyTypeConverter.h", 0x4c, "APIPathReinforcementProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsPathReinforcement();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsPathReinforcement();
     return;
   }
 
@@ -604,7 +604,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarBarTypeProxyTypeConverter.h", 0x4c, "APIRebarBarTypeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarBarType();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarBarType();
     return;
   }
 
@@ -629,7 +629,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarHookTypeProxyTypeConverter.h", 0x4c, "APIRebarHookTypeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarHookType();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarHookType();
     return;
   }
 
@@ -647,7 +647,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarBendDataProxyTypeConverter.h", 0x43, "APIRebarBendDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarBendData();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarBendData();
     return;
   }
 
@@ -667,7 +667,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\GeomUtilAPI\inc\APIPickProxyTypeConverter.h", 0x48, "APIPickProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsConstPick();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsConstPick();
     return;
   }
 
@@ -686,7 +686,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\GeomUtilAPI\inc\APIPickProxyTypeConverter.h", 0x5b, "APIPickProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsPick();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsPick();
     return;
   }
 
@@ -703,7 +703,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarBendingDetailTypeProxyTypeConverter.h", 0x4c, "APIRebarBendingDetailTypeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarBendingDetailType();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarBendingDetailType();
     return;
   }
 
@@ -754,7 +754,7 @@ internal unsafe partial class Module1 {
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarConstrainedHandleProxyTypeConverter.h", 0x43, "APIRebarConstrainedHandleProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = item.getNativeObjectAsRebarConstrainedHandle();
+    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarConstrainedHandle();
     return;
   }
 } // class Module1
