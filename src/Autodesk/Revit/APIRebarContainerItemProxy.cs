@@ -23,6 +23,31 @@ using Autodesk.Revit.Proxy.DB.Structure;
     {
         unsafe ContainerItemLink* m_weakPtr;
 
+        internal unsafe WeakContainerItemRef(RebarContainerItem* @object)
+        {
+            m_weakPtr = (ContainerItemLink*)Module1.createProxyLink(@object);
+        }
+
+        internal unsafe RebarContainerItem* getValidPtr()
+        {
+            Module1.validateManagedInstance((void*)m_weakPtr);
+            RebarContainerItem* managed=(RebarContainerItem*)Module1.lrf((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance((void*)managed);
+            GC.KeepAlive(this);
+            return managed;
+        }
+
+        /// <summary>
+        /// True while the link exists and the object it follows has not been destroyed.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal unsafe bool isValid()
+        {
+            bool valid = m_weakPtr != (ContainerItemLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return valid;
+        }
+
         /// <summary>
         /// The link field is nulled in a finally block, so a throwing delete still cannot lead to a
         /// double delete later.
@@ -81,6 +106,20 @@ using Autodesk.Revit.Proxy.DB.Structure;
         protected readonly Autodesk.Revit.WeakContainerItemRef m_wpRefObject;
         protected unsafe global::RebarContainerItem* m_pOwnedObject;
 
+        /// <summary>
+        /// The weak reference is always made, so a borrowed object is followed; owned also takes the
+        /// object over.
+        /// </summary>
+        internal unsafe RebarContainerItemProxy(global::RebarContainerItem* @object, [MarshalAs(UnmanagedType.I1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.WeakContainerItemRef(@object);
+
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
             global::RebarContainerItem* object_safeToDelete = m_pOwnedObject;
@@ -92,8 +131,8 @@ using Autodesk.Revit.Proxy.DB.Structure;
                     global::RebarContainerItem* pRebarContainerItem = object_safeToDelete;
                     // The item is torn down before its memory is released; this type goes through
                     // its own free call rather than a sized delete.
-                    global::Module1.mrq(pRebarContainerItem);
-                    global::Module1.lmb((void*)pRebarContainerItem);
+                    global::Module1.DestroyRebarContainerItem(pRebarContainerItem);
+                    global::Module1.FreeRebarContainerItem((void*)pRebarContainerItem);
                 }
                 else if (global::Module1.ngr() != null)
                 {
@@ -110,8 +149,8 @@ using Autodesk.Revit.Proxy.DB.Structure;
                     // matters if the field changed in between.
                     if (unmanaged != (global::RebarContainerItem*)0)
                     {
-                        global::Module1.mrq(unmanaged);
-                        global::Module1.lmb((void*)unmanaged);
+                        global::Module1.DestroyRebarContainerItem(unmanaged);
+                        global::Module1.FreeRebarContainerItem((void*)unmanaged);
                     }
                 }
             
@@ -205,6 +244,15 @@ namespace Autodesk.Revit.Proxy.DB.Structure
     /// </summary>
     internal class RebarProxy : ElementProxy
     {
+        internal unsafe RebarProxy(global::Rebar* pNativeObj, [MarshalAs(UnmanagedType.I1)] bool owned) : base(pNativeObj, owned)
+        {
+        }
+
+        internal unsafe global::Rebar* getNativeObjectAsRebar()
+        {
+            return (global::Rebar*)getNativeObjectAsElement();
+        }
+
         internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
         }
@@ -242,6 +290,15 @@ namespace Autodesk.Revit.Proxy.DB.Structure
     /// </summary>
     internal class RebarShapeProxy : ElementTypeProxy
     {
+        internal unsafe RebarShapeProxy(global::RebarShape* pNativeObj, [MarshalAs(UnmanagedType.I1)] bool owned) : base(pNativeObj, owned)
+        {
+        }
+
+        internal unsafe global::RebarShape* getNativeObjectAsRebarShape()
+        {
+            return (global::RebarShape*)getNativeObjectAsElement();
+        }
+
         internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
         }

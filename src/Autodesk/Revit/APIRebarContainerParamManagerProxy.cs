@@ -22,6 +22,31 @@ using Autodesk.Revit.Proxy.DB.Structure;
     {
         unsafe ParameterManagerLink* m_weakPtr;
 
+        internal unsafe WeakParameterManagerRef(RebarContainerParameterManager* @object)
+        {
+            m_weakPtr = (ParameterManagerLink*)Module1.createProxyLink(@object);
+        }
+
+        internal unsafe RebarContainerParameterManager* getValidPtr()
+        {
+            Module1.validateManagedInstance((void*)m_weakPtr);
+            RebarContainerParameterManager* managed=(RebarContainerParameterManager*)Module1.lrf((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance((void*)managed);
+            GC.KeepAlive(this);
+            return managed;
+        }
+
+        /// <summary>
+        /// True while the link exists and the object it follows has not been destroyed.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal unsafe bool isValid()
+        {
+            bool valid = m_weakPtr != (ParameterManagerLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return valid;
+        }
+
         /// <summary>
         /// Nulled in a finally block, so a second call or a finalizer after a failed delete does
         /// nothing.
@@ -80,6 +105,20 @@ using Autodesk.Revit.Proxy.DB.Structure;
         protected readonly Autodesk.Revit.WeakParameterManagerRef m_wpRefObject;
         protected unsafe global::RebarContainerParameterManager* m_pOwnedObject;
 
+        /// <summary>
+        /// The weak reference is always made, so a borrowed object is followed; owned also takes the
+        /// object over.
+        /// </summary>
+        internal unsafe RebarContainerParameterManagerProxy(global::RebarContainerParameterManager* @object, [MarshalAs(UnmanagedType.I1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.WeakParameterManagerRef(@object);
+
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
             global::RebarContainerParameterManager* object_safeToDelete = m_pOwnedObject;
@@ -91,8 +130,8 @@ using Autodesk.Revit.Proxy.DB.Structure;
                     global::RebarContainerParameterManager* pRebarContainerParameterManager = object_safeToDelete;
                     // Torn down before being freed; the free call is specific to this type, not
                     // the sized delete.
-                    global::Module1.mpg(pRebarContainerParameterManager);
-                    global::Module1.lmc((void*)pRebarContainerParameterManager);
+                    global::Module1.DestroyRebarContainerParameterManager(pRebarContainerParameterManager);
+                    global::Module1.FreeRebarContainerParameterManager((void*)pRebarContainerParameterManager);
                 }
                 else if (global::Module1.ngr() != null)
                 {
@@ -107,8 +146,8 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
                     if (unmanaged != (global::RebarContainerParameterManager*)0)
                     {
-                        global::Module1.mpg(unmanaged);
-                        global::Module1.lmc((void*)unmanaged);
+                        global::Module1.DestroyRebarContainerParameterManager(unmanaged);
+                        global::Module1.FreeRebarContainerParameterManager((void*)unmanaged);
                     }
                 }
             
@@ -201,6 +240,10 @@ public unsafe bool IsValidObject
     /// </summary>
     internal class RebarContainerTypeProxy : ElementTypeProxy
     {
+        internal unsafe RebarContainerTypeProxy(global::RebarContainerType* pNativeObj, [MarshalAs(UnmanagedType.I1)] bool owned) : base(pNativeObj, owned)
+        {
+        }
+
         internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
         }
@@ -237,6 +280,10 @@ public unsafe bool IsValidObject
     /// </summary>
     internal class RebarCouplerProxy : ElementProxy
     {
+        internal unsafe RebarCouplerProxy(global::RebarCoupler* pNativeObj, [MarshalAs(UnmanagedType.I1)] bool owned) : base(pNativeObj, owned)
+        {
+        }
+
         internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
         }

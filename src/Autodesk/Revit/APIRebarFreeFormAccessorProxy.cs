@@ -23,6 +23,22 @@ using Autodesk.Revit.Proxy.DB.Structure;
     {
         unsafe FreeFormAccessorLink* m_weakPtr;
 
+        internal unsafe WeakFreeFormAccessorRef(RebarFreeFormAccessor* @object)
+        {
+            m_weakPtr = (FreeFormAccessorLink*)Module1.createProxyLink(@object);
+        }
+
+        /// <summary>
+        /// True while the link exists and the object it follows has not been destroyed.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal unsafe bool isValid()
+        {
+            bool valid = m_weakPtr != (FreeFormAccessorLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return valid;
+        }
+
         /// <summary>
         /// Checks the link first, then the resolved accessor, so neither a deleted link nor a dead
         /// target is ever returned.
@@ -96,6 +112,20 @@ using Autodesk.Revit.Proxy.DB.Structure;
         protected readonly Autodesk.Revit.WeakFreeFormAccessorRef m_wpRefObject;
         protected unsafe global::RebarFreeFormAccessor* m_pOwnedObject;
 
+        /// <summary>
+        /// The weak reference is always made, so a borrowed object is followed; owned also takes the
+        /// object over.
+        /// </summary>
+        internal unsafe RebarFreeFormAccessorProxy(global::RebarFreeFormAccessor* @object, [MarshalAs(UnmanagedType.I1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.WeakFreeFormAccessorRef(@object);
+
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
             global::RebarFreeFormAccessor* object_safeToDelete = m_pOwnedObject;
@@ -107,7 +137,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
                     global::RebarFreeFormAccessor* pRebarFreeFormAccessor = object_safeToDelete;
                     // The accessor is torn down before its 24 bytes are freed; reversing the order
                     // would act on freed memory.
-                    global::Module1.lmi(pRebarFreeFormAccessor);
+                    global::Module1.DestroyRebarFreeFormAccessor(pRebarFreeFormAccessor);
                     global::Module1.delete((void*)pRebarFreeFormAccessor, 24ul);
                 }
                 else if (global::Module1.ngr() != null)
@@ -123,7 +153,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
                     if (unmanaged != (global::RebarFreeFormAccessor*)0)
                     {
-                        global::Module1.lmi(unmanaged);
+                        global::Module1.DestroyRebarFreeFormAccessor(unmanaged);
                         global::Module1.delete((void*)unmanaged, 24ul);
                     }
                 }
@@ -213,6 +243,11 @@ namespace Autodesk.Revit
     internal class WeakNativeRef : IDisposable
     {
         unsafe NativeLink* m_weakPtr;
+
+        internal unsafe WeakNativeRef(void* @object)
+        {
+            m_weakPtr = (NativeLink*)Module1.createProxyLink(@object);
+        }
 
         /// <summary>
         /// The field is nulled in a finally block, so a throwing delete cannot lead to a second

@@ -22,6 +22,31 @@ using Autodesk.Revit.Proxy.DB.Structure;
     {
         unsafe ReinforcementDataLink* m_weakPtr;
 
+        internal unsafe WeakReinforcementDataRef(ReinforcementData* @object)
+        {
+            m_weakPtr = (ReinforcementDataLink*)Module1.createProxyLink(@object);
+        }
+
+        internal unsafe ReinforcementData* getValidPtr()
+        {
+            Module1.validateManagedInstance((void*)m_weakPtr);
+            ReinforcementData* managed=(ReinforcementData*)Module1.lrf((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance((void*)managed);
+            GC.KeepAlive(this);
+            return managed;
+        }
+
+        /// <summary>
+        /// True while the link exists and the object it follows has not been destroyed.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal unsafe bool isValid()
+        {
+            bool valid = m_weakPtr != (ReinforcementDataLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return valid;
+        }
+
         /// <summary>
         /// The finally block clears the field even if the delete throws, so the link is never
         /// deleted twice.

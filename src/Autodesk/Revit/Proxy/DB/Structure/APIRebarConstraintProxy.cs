@@ -52,7 +52,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
                     global::RebarConstraint* pRebarConstraint = object_safeToDelete;
                     // The object is torn down first and its 40 bytes freed only afterwards;
                     // reversing these two calls would act on freed memory.
-                    global::Module1.mue(pRebarConstraint);
+                    global::Module1.DestroyRebarConstraint(pRebarConstraint);
                     global::Module1.delete((void*)pRebarConstraint, 40ul);
                 }
                 else if (global::Module1.ngr() != null)
@@ -70,7 +70,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
 
                     if (unmanaged != (global::RebarConstraint*)0)
                     {
-                        global::Module1.mue(unmanaged);
+                        global::Module1.DestroyRebarConstraint(unmanaged);
                         global::Module1.delete((void*)unmanaged, 40ul);
                     }
                 }
@@ -146,6 +146,22 @@ using Autodesk.Revit.Proxy.DB.Structure;
     {
         unsafe ConstraintsManagerLink* m_weakPtr;
 
+        internal unsafe WeakConstraintsManagerRef(RebarConstraintsManager* @object)
+        {
+            m_weakPtr = (ConstraintsManagerLink*)Module1.createProxyLink(@object);
+        }
+
+        /// <summary>
+        /// True while the link exists and the object it follows has not been destroyed.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        internal unsafe bool isValid()
+        {
+            bool valid = m_weakPtr != (ConstraintsManagerLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return valid;
+        }
+
         /// <summary>
         /// Both the link and the manager it resolves to are checked, so a dead link or a dead
         /// target fails here rather than being used.
@@ -220,6 +236,20 @@ using Autodesk.Revit.Proxy.DB.Structure;
         protected readonly Autodesk.Revit.WeakConstraintsManagerRef m_wpRefObject;
         protected unsafe global::RebarConstraintsManager* m_pOwnedObject;
 
+        /// <summary>
+        /// The weak reference is always made, so a borrowed object is followed; owned also takes the
+        /// object over.
+        /// </summary>
+        internal unsafe RebarConstraintsManagerProxy(global::RebarConstraintsManager* @object, [MarshalAs(UnmanagedType.I1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.WeakConstraintsManagerRef(@object);
+
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
             global::RebarConstraintsManager* object_safeToDelete = m_pOwnedObject;
@@ -231,7 +261,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
                     global::RebarConstraintsManager* pRebarConstraintsManager = object_safeToDelete;
                     // Torn down first, then its 48 bytes freed, in the same order as the other
                     // owning proxies.
-                    global::Module1.msj(pRebarConstraintsManager);
+                    global::Module1.DestroyRebarConstraintsManager(pRebarConstraintsManager);
                     global::Module1.delete((void*)pRebarConstraintsManager, 48ul);
                 }
                 else if (global::Module1.ngr() != null)
@@ -247,7 +277,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
                     if (unmanaged != (global::RebarConstraintsManager*)0)
                     {
-                        global::Module1.msj(unmanaged);
+                        global::Module1.DestroyRebarConstraintsManager(unmanaged);
                         global::Module1.delete((void*)unmanaged, 48ul);
                     }
                 }
@@ -346,6 +376,10 @@ namespace Autodesk.Revit.Proxy.DB.Structure
     /// </summary>
     internal class RebarContainerProxy : ElementProxy
     {
+        internal unsafe RebarContainerProxy(global::RebarContainer* pNativeObj, [MarshalAs(UnmanagedType.I1)] bool owned) : base(pNativeObj, owned)
+        {
+        }
+
         internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
         }

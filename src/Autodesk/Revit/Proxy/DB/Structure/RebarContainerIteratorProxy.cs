@@ -21,6 +21,19 @@ namespace Autodesk.Revit.Proxy.DB.Structure
     {
         protected unsafe global::RebarContainerCIter* m_pOwnedObject;
 
+        /// <summary>
+        /// The pointer is stored before the null check, as in RebarConstraintProxy.
+        /// </summary>
+        internal unsafe RebarContainerIteratorProxy(global::RebarContainerCIter* @object)
+        {
+            this.m_pOwnedObject = @object;
+
+            if (@object == (global::RebarContainerCIter*)0)
+            {
+                throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarContainerProxy.cpp", 0, "Autodesk::Revit::Proxy::DB::Structure::RebarContainerIteratorProxy::RebarContainerIteratorProxy"), nameof(@object));
+            }
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
             global::RebarContainerCIter* object_safeToDelete = m_pOwnedObject;
