@@ -51,6 +51,12 @@ internal static unsafe class NativeHeap
 
     internal static bool IsInHospice(void* p) { lock (s_lock) { return s_hospice.Contains((nint)p); } }
 
+    /// <summary>How many undeleted weak links follow the object.</summary>
+    internal static int LinksTo(void* p)
+    {
+        lock (s_lock) { int n = 0; foreach (nint target in s_links.Values) { if (target == (nint)p) { n++; } } return n; }
+    }
+
     internal static string[] Bridges { get { lock (s_lock) { return s_bridges.ToArray(); } } }
 
     internal static void RegisterBridge(string name) { lock (s_lock) { s_bridges.Add(name); } }
