@@ -7,7 +7,8 @@ using Autodesk.Revit.Proxy.Exceptions;
 
 namespace Autodesk.Revit.Proxy.DB
 {
-    /// <summary>Holds a host element; an owned element is destroyed and freed on either dispose path.</summary>
+    /// <summary>Holds a host element; an owned element is destroyed and freed on either dispose path,
+    /// and any access after that throws.</summary>
     internal class ElementProxy : IDisposable
     {
         protected unsafe void* m_pElement;
@@ -21,6 +22,10 @@ namespace Autodesk.Revit.Proxy.DB
 
         internal unsafe void* getNativeObjectAsElement()
         {
+            if (m_pElement == null)
+            {
+                throw new InvalidObjectExceptionProxy(new FunctionIdProxy("HostProxies.cs", 0, "ElementProxy::getNativeObjectAsElement"), "Cannot access disposed object of type Element.");
+            }
             return m_pElement;
         }
 

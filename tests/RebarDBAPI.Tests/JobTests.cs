@@ -124,7 +124,10 @@ namespace RebarDBAPI.Tests
         {
             RebarContainer* container = NativeHeap.Allocate<RebarContainer>(64);
             ((IDisposable)Module1.RebarContainerProxy_RebarContainer_Creator(container, true)).Dispose();
+            var rebar = (RebarProxy)Module1.RebarProxy_Rebar_Creator(NativeHeap.Allocate<Rebar>(64), true);
+            rebar.Dispose();
             Assert.Equal(BlockState.Freed, NativeHeap.StateOf(container));
+            Assert.Throws<InvalidObjectExceptionProxy>(() => { Rebar* slot; Module1.MarshalRebarToNative(rebar, &slot, null); });
         }
     }
 }
