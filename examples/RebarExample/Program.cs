@@ -13,7 +13,7 @@ internal static unsafe class Program
 
     static int Main()
     {
-        Console.WriteLine("J4/J1  creators make wrappers; each ToNative converter gives the wrapper's own pointer back:");
+        Console.WriteLine("creators make wrappers; each ToNative converter gives the wrapper's own pointer back:");
         Rebar* rebar = NativeHeap.Allocate<Rebar>(64), rebarBack = null;
         var rebarProxy = (RebarProxy)Module1.RebarProxy_Rebar_Creator(rebar, true);
         Module1.MarshalRebarToNative(rebarProxy, &rebarBack, null);
@@ -30,7 +30,7 @@ internal static unsafe class Program
         Console.WriteLine($"  reinforcement data     {Hex(data)} -> {Hex(dataBack)}");
         dataProxy.Dispose();
 
-        Console.WriteLine("J1     a null wrapper: no parameter leaves the slot, kAllowNull (NullAsValue) zeroes it, any other option throws:");
+        Console.WriteLine("a null wrapper: no parameter leaves the slot, kAllowNull (NullAsValue) zeroes it, any other option throws:");
         Rebar* slot = rebar;
         Module1.MarshalRebarToNative(null, &slot, null);
         Console.Write($"  no parameter: {Hex(slot)}");
@@ -39,7 +39,7 @@ internal static unsafe class Program
         try { Module1.ConvertFabricAreaToNative(null, &areaBack, new ManagedProxyToNativeParameter(ManagedProxyToNativeOption.kDisallowNull, "fabricArea")); }
         catch (ArgumentNullExceptionProxy e) { Console.WriteLine($"  kDisallowNull: {e.GetType().Name} names \"{e.ParamName}\""); }
 
-        Console.WriteLine("J2     lent objects: a borrowed wrapper over the same pointer, the face made read-only:");
+        Console.WriteLine("lent objects: a borrowed wrapper over the same pointer, the face made read-only:");
         RebarCurvesData* curves = NativeHeap.Allocate<RebarCurvesData>(16), curvesBack = null;
         RebarCurvesDataProxy curvesProxy = null;
         Module1.ConvertRebarCurvesDataFromNative(curves, ref curvesProxy);
@@ -50,7 +50,7 @@ internal static unsafe class Program
         Module1.ConvertRebarCurvesDataFromNative(null, ref nothing);
         Console.WriteLine($"  curves {Hex(curves)} -> {Hex(curvesBack)}; face read-only: {face.IsReadOnly}; null lends {(nothing == null ? "null" : "a wrapper")}");
 
-        Console.WriteLine("J3     handed-over slots are cleared and the wrapper holds the object:");
+        Console.WriteLine("handed-over slots are cleared and the wrapper holds the object:");
         afv geometrySlot = new afv { p = (nint)NativeHeap.Allocate<RebarSpliceGeometry>(16) }, emptySlot = default;
         nint before = geometrySlot.p;
         RebarSpliceGeometryProxy geometry = null, none = null;
@@ -58,11 +58,11 @@ internal static unsafe class Program
         Module1.TransferRebarSpliceGeometryFromNative(&emptySlot, ref none);
         Console.WriteLine($"  slot 0x{before:x} -> 0x{geometrySlot.p:x}, wrapper holds {Hex(geometry.getNativeObjectAsRebarSpliceGeometry())}; a zero slot gives {(none == null ? "null" : "a wrapper")}");
 
-        Console.WriteLine("J4     a borrowed shape definition is refused:");
+        Console.WriteLine("a borrowed shape definition is refused:");
         try { Module1.RebarShapeDefinitionByArcProxy_RebarShapeDefinitionByArc_Creator(NativeHeap.Allocate<RebarShapeDefinitionByArc>(32), false); }
         catch (InternalExceptionProxy e) { Console.WriteLine($"  {e.GetType().Name}: {e.Message}"); }
 
-        Console.WriteLine("J5     ReleaseRebarContainerItem with each flag combination:");
+        Console.WriteLine("ReleaseRebarContainerItem with each flag combination:");
         foreach (uint flags in new uint[] { 0, 1, 4, 1 | 4 })
         {
             RebarContainerItem* item = NativeHeap.Allocate<RebarContainerItem>(440);
@@ -72,34 +72,34 @@ internal static unsafe class Program
 
         adi holder = new adi { p = (nint)rebar };
         Module1.ResetAdiPointer(&holder);
-        Console.WriteLine($"J6     holder cleared to 0x{holder.p:x}; what it held is still {NativeHeap.StateOf(rebar)}");
+        Console.WriteLine($"holder cleared to 0x{holder.p:x}; what it held is still {NativeHeap.StateOf(rebar)}");
 
         Module1.CreateRebarUpdateServerBridge();
         Module1.InitRebarSpliceServerBridge(null);
-        Console.WriteLine($"J7     bridges registered with the host: {string.Join(", ", NativeHeap.Bridges)}");
+        Console.WriteLine($"bridges registered with the host: {string.Join(", ", NativeHeap.Bridges)}");
 
         RebarContainerItem* owned = NativeHeap.Allocate<RebarContainerItem>(440);
         var ownedProxy = (RebarContainerItemProxy)Module1.RebarContainerItemProxy_RebarContainerItem_Creator(owned, true);
         ownedProxy.Dispose();
-        Console.WriteLine($"J8     owned item disposed: {NativeHeap.StateOf(owned)}, valid: {ownedProxy.IsValidObject}, access: {Access(ownedProxy)}");
+        Console.WriteLine($"owned item disposed: {NativeHeap.StateOf(owned)}, valid: {ownedProxy.IsValidObject}, access: {Access(ownedProxy)}");
         NativeHeap.SetHospice(true);
         RebarContainerItem* toHospice = Abandon();
         NativeHeap.SetHospice(false);
         RebarContainerItem* kept = Abandon();
         NativeHeap.DirectDestructionAllowed = true;
         RebarContainerItem* destroyed = Abandon();
-        Console.WriteLine($"       finalized: with a hospice {NativeHeap.StateOf(toHospice)} and in it: {NativeHeap.IsInHospice(toHospice)}; " +
+        Console.WriteLine($"  finalized: with a hospice {NativeHeap.StateOf(toHospice)} and in it: {NativeHeap.IsInHospice(toHospice)}; " +
             $"none, not allowed: {NativeHeap.StateOf(kept)}; none, allowed: {NativeHeap.StateOf(destroyed)}");
 
         RebarContainerItem* lent = NativeHeap.Allocate<RebarContainerItem>(440);
         var lentProxy = (RebarContainerItemProxy)Module1.RebarContainerItemProxy_RebarContainerItem_Creator(lent, false);
-        Console.Write($"J9     borrowed item valid: {lentProxy.IsValidObject}");
+        Console.Write($"borrowed item valid: {lentProxy.IsValidObject}");
         Module1.ReleaseRebarContainerItem(lent, 1);
         Console.WriteLine($"; after the host releases it: {lentProxy.IsValidObject}, access: {Access(lentProxy)}");
         lentProxy.Dispose();
 
         rebarProxy.Dispose();
-        Console.WriteLine($"J10    owned rebar wrapper disposed: the rebar is {NativeHeap.StateOf(rebar)}; the borrowed fabric area is {NativeHeap.StateOf(area)}");
+        Console.WriteLine($"owned rebar wrapper disposed: the rebar is {NativeHeap.StateOf(rebar)}; the borrowed fabric area is {NativeHeap.StateOf(area)}");
         return 0;
     }
 

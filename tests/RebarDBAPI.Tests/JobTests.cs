@@ -14,7 +14,7 @@ namespace RebarDBAPI.Tests
     public unsafe class JobTests
     {
         [Fact]
-        public void J1_PassWrapperToNative()
+        public void PassWrapperToNative()
         {
             Rebar* rebar = NativeHeap.Allocate<Rebar>(64);
             Rebar* slot = null;
@@ -29,7 +29,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J2_LendNativeObject()
+        public void LendNativeObject()
         {
             RebarCurvesData* curves = NativeHeap.Allocate<RebarCurvesData>(16);
             RebarCurvesData* back = null;
@@ -43,7 +43,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J3_HandOverFromHolderSlot()
+        public void HandOverFromHolderSlot()
         {
             RebarConstraint* constraint = NativeHeap.Allocate<RebarConstraint>(40);
             NativeRebarConstraintHandle slot = new NativeRebarConstraintHandle { p = (nint)constraint };
@@ -58,7 +58,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J4_CreatorKeepsCallersOwnedFlag()
+        public void CreatorKeepsCallersOwnedFlag()
         {
             RebarCoupler* owned = NativeHeap.Allocate<RebarCoupler>(64), lent = NativeHeap.Allocate<RebarCoupler>(64);
             ((IDisposable)Module1.RebarCouplerProxy_RebarCoupler_Creator(owned, true)).Dispose();
@@ -69,7 +69,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J5_ReleaseDestroysThenFrees()
+        public void ReleaseDestroysThenFrees()
         {
             RebarConstraintsManager* manager = NativeHeap.Allocate<RebarConstraintsManager>(48);
             Assert.True(Module1.ReleaseRebarConstraintsManager(manager, 1) == manager);
@@ -77,7 +77,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J6_ResetClearsHolderOnly()
+        public void ResetClearsHolderOnly()
         {
             RebarHostData* data = NativeHeap.Allocate<RebarHostData>(64);
             NativePointerHolder3 holder = new NativePointerHolder3 { p = (nint)data };
@@ -87,7 +87,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J7_BridgesRegisterOncePerCall()
+        public void BridgesRegisterOncePerCall()
         {
             int before = NativeHeap.Bridges.Length;
             var constructor = (k.IRebarUpdateServerBridgeCreatorConstructor*)NativeHeap.Allocate<byte>(8);
@@ -97,7 +97,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J8_OwnedWrapperDisposedIsRefused()
+        public void OwnedWrapperDisposedIsRefused()
         {
             RebarContainerItem* item = NativeHeap.Allocate<RebarContainerItem>(440);
             var proxy = (RebarContainerItemProxy)Module1.RebarContainerItemProxy_RebarContainerItem_Creator(item, true);
@@ -109,7 +109,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J9_BorrowedWrapperOutlivesItsObject()
+        public void BorrowedWrapperOutlivesItsObject()
         {
             RebarContainerParameterManager* manager = NativeHeap.Allocate<RebarContainerParameterManager>(88);
             using var proxy = (RebarContainerParameterManagerProxy)Module1.RebarContainerParameterManagerProxy_RebarContainerParameterManager_Creator(manager, false);
@@ -120,7 +120,7 @@ namespace RebarDBAPI.Tests
         }
 
         [Fact]
-        public void J10_ElementWrapperReleasesThroughItsBase()
+        public void ElementWrapperReleasesThroughItsBase()
         {
             RebarContainer* container = NativeHeap.Allocate<RebarContainer>(64);
             ((IDisposable)Module1.RebarContainerProxy_RebarContainer_Creator(container, true)).Dispose();
