@@ -29,7 +29,7 @@ namespace Autodesk.Revit.Proxy.DB
             return m_pElement;
         }
 
-        protected virtual unsafe void Dispose(bool A_0)
+        protected virtual unsafe void Dispose(bool disposing)
         {
             if (m_owned && m_pElement != null)
             {

@@ -67,9 +67,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
             }
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -204,9 +204,9 @@ public unsafe bool IsValidObject
         /// Only explicit disposal releases the weak reference, and it does so in a finally block so
         /// it runs even if the owned release throws.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -257,9 +257,9 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -303,9 +303,9 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -66,9 +66,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
             }
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -202,9 +202,9 @@ public unsafe bool IsValidObject
         /// The weak reference is released in a finally block on the explicit path only; finalizers
         /// leave it to its own finalizer.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -248,9 +248,9 @@ public unsafe bool IsValidObject
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -288,9 +288,9 @@ public unsafe bool IsValidObject
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -74,9 +74,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
             }
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -202,9 +202,9 @@ public unsafe bool IsValidObject
         /// Explicit disposal also releases the weak reference in a finally block; the finalizer
         /// path leaves it to its own finalizer.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -268,9 +268,9 @@ namespace Autodesk.Revit
             }
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }

@@ -66,9 +66,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
             }
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -148,9 +148,9 @@ public unsafe bool IsValidObject
         /// On the explicit path the weak reference is released in a finally block, so an exception
         /// from the owned release does not leak it.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

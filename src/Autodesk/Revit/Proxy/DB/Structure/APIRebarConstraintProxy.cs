@@ -104,9 +104,9 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         /// Both branches only forward the flag; the split keeps the standard dispose shape that
         /// subclasses override.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
             }
@@ -197,9 +197,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
             }
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -335,9 +335,9 @@ public unsafe bool IsValidObject
         /// The weak reference is disposed in a finally block, so it is released even when the owned
         /// release throws.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -388,9 +388,9 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         /// The base Dispose runs in a finally block on both paths, so the element is released even
         /// if a subclass's override of the release step throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
