@@ -5,17 +5,6 @@ using Autodesk.Revit.Proxy.DB.Structure;
 using Autodesk.Revit.Proxy.Exceptions;
 using Autodesk.Revit.Proxy.Utility;
 using int64_t = System.Int64;
-using uint16_t = System.UInt16;
-using uint32_t = System.UInt32;
-using uint64_t = System.UInt64;
-using int32_t = System.Int32;
-using size_t = System.UIntPtr;
-using ptrdiff_t = System.IntPtr;
-using intptr_t = System.IntPtr;
-using uintptr_t = System.UIntPtr;
-using wchar_t = System.Char;
-using userdata_t = System.Int64;
-using uid_t = System.UInt64;
 
 internal unsafe partial class Module1 {
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("NDepend.Analysis","ND1103:MissingAssemblyCLSCompliant","")]
@@ -33,14 +22,14 @@ internal unsafe partial class Module1 {
       }
       // Only kAllowNull lets a null wrapper through as a zero pointer.
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       // The function id passed here, a header path, a number and a converter name, is used only to
       // label the exception.
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\GeomUtilAPI\inc\APIGNodeProxyTypeConverter.h", 0x73, "APIGNodeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsGNode();
+    *nativeObj = item.getNativeObjectAsGNode();
     return;
   }
 
@@ -62,12 +51,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Essentials\EssentialsDBAPI\inc\APIIndependentTagProxyTypeConverter.h", 0x4c, "APIIndependentTagProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsIndependentTag();
+    *nativeObj = item.getNativeObjectAsIndependentTag();
     return;
   }
 
@@ -101,12 +90,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APICoverTypeProxyTypeConverter.h", 0x4c, "APICoverTypeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsCoverType();
+    *nativeObj = item.getNativeObjectAsCoverType();
     return;
   }
 
@@ -134,12 +123,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\GeomUtilAPI\inc\APICurveLoopProxyTypeConverter.h", 0x4c, "APICurveLoopProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsCurveLoop();
+    *nativeObj = item.getNativeObjectAsCurveLoop();
     return;
   }
 
@@ -152,12 +141,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIFabricAreaProxyTypeConverter.h", 0x4c, "APIFabricAreaProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsFabricArea();
+    *nativeObj = item.getNativeObjectAsFabricArea();
     return;
   }
 
@@ -212,12 +201,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIFabricWireItemProxyTypeConverter.h", 0x4c, "APIFabricWireItemProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsFabricWireItem();
+    *nativeObj = item.getNativeObjectAsFabricWireItem();
     return;
   }
 
@@ -271,17 +260,14 @@ internal unsafe partial class Module1 {
     // the wrapper ends up as the only holder of the object. A zero slot gives a null wrapper and
     // leaves the slot untouched.
     RebarSpliceGeometry* h = (RebarSpliceGeometry*)*((int64_t*)nativeObj);
-    if (((int64_t)h) == 0) {
+    if (h == null) {
       managedObj = null;
     }
     else {
-      // The pointer is copied to a local first because the slot it came from is cleared on the
-      // next line.
-      RebarSpliceGeometry* tempObj = h;
       *((int64_t*)nativeObj) = 0;
       // This constructor takes no ownership flag, unlike the wrappers built by the other transfer
       // method.
-      managedObj = new RebarSpliceGeometryProxy(tempObj);
+      managedObj = new RebarSpliceGeometryProxy(h);
     }
   }
 
@@ -295,12 +281,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarSpliceGeometryProxyTypeConverter.h", 0x50, "APIRebarSpliceGeometryProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarSpliceGeometry();
+    *nativeObj = item.getNativeObjectAsRebarSpliceGeometry();
     return;
   }
 
@@ -313,12 +299,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarSpliceOptionsProxyTypeConverter.h", 0x50, "APIRebarSpliceOptionsProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarSpliceOptions();
+    *nativeObj = item.getNativeObjectAsRebarSpliceOptions();
     return;
   }
 
@@ -401,12 +387,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarCurvesDataProxyTypeConverter.h", 0x48, "APIRebarCurvesDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarCurvesData();
+    *nativeObj = item.getNativeObjectAsRebarCurvesData();
     return;
   }
 
@@ -432,12 +418,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarHandleNameDataProxyTypeConverter.h", 0x48, "APIRebarHandleNameDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarHandleNameData();
+    *nativeObj = item.getNativeObjectAsRebarHandleNameData();
     return;
   }
 
@@ -462,12 +448,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarHandlePositionDataProxyTypeConverter.h", 0x48, "APIRebarHandlePositionDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarHandlePositionData();
+    *nativeObj = item.getNativeObjectAsRebarHandlePositionData();
     return;
   }
 
@@ -492,12 +478,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarHandlesDataProxyTypeConverter.h", 0x48, "APIRebarHandlesDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarHandlesData();
+    *nativeObj = item.getNativeObjectAsRebarHandlesData();
     return;
   }
 
@@ -522,12 +508,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarTrimExtendDataProxyTypeConverter.h", 0x48, "APIRebarTrimExtendDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarTrimExtendData();
+    *nativeObj = item.getNativeObjectAsRebarTrimExtendData();
     return;
   }
 
@@ -567,12 +553,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIPathReinforcementProxyTypeConverter.h", 0x4c, "APIPathReinforcementProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsPathReinforcement();
+    *nativeObj = item.getNativeObjectAsPathReinforcement();
     return;
   }
 
@@ -599,12 +585,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarBarTypeProxyTypeConverter.h", 0x4c, "APIRebarBarTypeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarBarType();
+    *nativeObj = item.getNativeObjectAsRebarBarType();
     return;
   }
 
@@ -624,12 +610,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarHookTypeProxyTypeConverter.h", 0x4c, "APIRebarHookTypeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarHookType();
+    *nativeObj = item.getNativeObjectAsRebarHookType();
     return;
   }
 
@@ -642,12 +628,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarBendDataProxyTypeConverter.h", 0x43, "APIRebarBendDataProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarBendData();
+    *nativeObj = item.getNativeObjectAsRebarBendData();
     return;
   }
 
@@ -662,12 +648,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\GeomUtilAPI\inc\APIPickProxyTypeConverter.h", 0x48, "APIPickProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsConstPick();
+    *nativeObj = item.getNativeObjectAsConstPick();
     return;
   }
 
@@ -681,12 +667,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\GeomUtilAPI\inc\APIPickProxyTypeConverter.h", 0x5b, "APIPickProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsPick();
+    *nativeObj = item.getNativeObjectAsPick();
     return;
   }
 
@@ -698,12 +684,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarBendingDetailTypeProxyTypeConverter.h", 0x4c, "APIRebarBendingDetailTypeProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarBendingDetailType();
+    *nativeObj = item.getNativeObjectAsRebarBendingDetailType();
     return;
   }
 
@@ -729,14 +715,13 @@ internal unsafe partial class Module1 {
     // lifetime. Reordering the clear after the constructor would leave two holders if the
     // constructor threw.
     RebarConstrainedHandle* h = (RebarConstrainedHandle*)*((int64_t*)nativeObj);
-    if (((int64_t)h) == 0) {
+    if (h == null) {
       managedObj = null;
     }
     else {
-      RebarConstrainedHandle* tempObj = h;
       *((int64_t*)nativeObj) = 0;
       // Passing true marks the native handle as owned by this wrapper.
-      managedObj = new RebarConstrainedHandleProxy(tempObj, true);
+      managedObj = new RebarConstrainedHandleProxy(h, true);
     }
   }
 
@@ -749,12 +734,12 @@ internal unsafe partial class Module1 {
         return;
       }
       if (convParam__item.Option == ManagedProxyToNativeOption.kAllowNull) {
-        *((int64_t*)nativeObj) = 0;
+        *nativeObj = null;
         return;
       }
       throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Rebar\RebarDBAPI\inc\APIRebarConstrainedHandleProxyTypeConverter.h", 0x43, "APIRebarConstrainedHandleProxyTypeConverter::ManagedToNative"), convParam__item.ArgName, convParam__item.ToString());
     }
-    *((int64_t*)nativeObj) = (int64_t)item.getNativeObjectAsRebarConstrainedHandle();
+    *nativeObj = item.getNativeObjectAsRebarConstrainedHandle();
     return;
   }
 } // class Module1
