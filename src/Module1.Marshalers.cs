@@ -171,7 +171,7 @@ internal partial class Module1
             // This uses the sized delete form with a fixed value for this type. Any other value
             // here would pair the release with a different size than the one this call has always
             // used.
-            delete((void*)h, 40);
+            delete(h, 40);
         }
         return h;
     }
@@ -196,7 +196,7 @@ internal partial class Module1
         DestroyRebarConstraintsManager(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 48);
+            delete(h, 48);
         }
         return h;
     }
@@ -337,7 +337,7 @@ internal partial class Module1
             }
             else
             {
-                delete((void*)h, 440);
+                delete(h, 440);
             }
         }
         return h;
@@ -399,7 +399,7 @@ internal partial class Module1
             }
             else
             {
-                delete((void*)h, 88);
+                delete(h, 88);
             }
         }
         return h;
@@ -466,7 +466,7 @@ internal partial class Module1
         DestroyRebarFreeFormAccessor(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24);
+            delete(h, 24);
         }
         return h;
     }
@@ -515,7 +515,7 @@ internal partial class Module1
             }
             else
             {
-                delete((void*)h, 64);
+                delete(h, 64);
             }
         }
         return h;
@@ -846,7 +846,7 @@ internal partial class Module1
         DestroyRebarShapeDrivenAccessor(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24);
+            delete(h, 24);
         }
         return h;
     }
@@ -866,7 +866,7 @@ internal partial class Module1
             }
             else
             {
-                delete((void*)h, 48);
+                delete(h, 48);
             }
         }
         return h;
@@ -892,7 +892,7 @@ internal partial class Module1
             }
             else
             {
-                delete((void*)h, 56);
+                delete(h, 56);
             }
         }
         return h;

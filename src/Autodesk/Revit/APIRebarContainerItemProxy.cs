@@ -30,9 +30,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
         internal unsafe RebarContainerItem* getValidPtr()
         {
-            Module1.validateManagedInstance((void*)m_weakPtr);
+            Module1.validateManagedInstance(m_weakPtr);
             RebarContainerItem* managed=(RebarContainerItem*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance((void*)managed);
+            Module1.validateNativeInstance(managed);
             GC.KeepAlive(this);
             return managed;
         }
@@ -128,30 +128,20 @@ using Autodesk.Revit.Proxy.DB.Structure;
             {
                 if (disposing)
                 {
-                    global::RebarContainerItem* pRebarContainerItem = object_safeToDelete;
                     // The item is torn down before its memory is released; this type goes through
                     // its own free call rather than a sized delete.
-                    global::Module1.DestroyRebarContainerItem(pRebarContainerItem);
-                    global::Module1.FreeRebarContainerItem((void*)pRebarContainerItem);
+                    global::Module1.DestroyRebarContainerItem(object_safeToDelete);
+                    global::Module1.FreeRebarContainerItem(object_safeToDelete);
                 }
                 else if (global::Module1.ngr() != null)
                 {
                     global::DiscardedObjectsHospice* pDiscardedObjectsHospice = global::Module1.liu(global::Module1.ngr());
-                    object_safeToDelete = m_pOwnedObject;
                     global::Module1.jme(pDiscardedObjectsHospice, object_safeToDelete);
                 }
                 else if (global::Module1.ngq())
                 {
-                    object_safeToDelete = m_pOwnedObject;
-                    global::RebarContainerItem* unmanaged = object_safeToDelete;
-
-                    // This repeats the outer null check on a fresh read of the field; it only
-                    // matters if the field changed in between.
-                    if (unmanaged != (global::RebarContainerItem*)0)
-                    {
-                        global::Module1.DestroyRebarContainerItem(unmanaged);
-                        global::Module1.FreeRebarContainerItem((void*)unmanaged);
-                    }
+                    global::Module1.DestroyRebarContainerItem(object_safeToDelete);
+                    global::Module1.FreeRebarContainerItem(object_safeToDelete);
                 }
             
                 m_pOwnedObject = (global::RebarContainerItem*)0;

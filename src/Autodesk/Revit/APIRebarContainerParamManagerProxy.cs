@@ -29,9 +29,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
         internal unsafe RebarContainerParameterManager* getValidPtr()
         {
-            Module1.validateManagedInstance((void*)m_weakPtr);
+            Module1.validateManagedInstance(m_weakPtr);
             RebarContainerParameterManager* managed=(RebarContainerParameterManager*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance((void*)managed);
+            Module1.validateNativeInstance(managed);
             GC.KeepAlive(this);
             return managed;
         }
@@ -127,28 +127,20 @@ using Autodesk.Revit.Proxy.DB.Structure;
             {
                 if (disposing)
                 {
-                    global::RebarContainerParameterManager* pRebarContainerParameterManager = object_safeToDelete;
                     // Torn down before being freed; the free call is specific to this type, not
                     // the sized delete.
-                    global::Module1.DestroyRebarContainerParameterManager(pRebarContainerParameterManager);
-                    global::Module1.FreeRebarContainerParameterManager((void*)pRebarContainerParameterManager);
+                    global::Module1.DestroyRebarContainerParameterManager(object_safeToDelete);
+                    global::Module1.FreeRebarContainerParameterManager(object_safeToDelete);
                 }
                 else if (global::Module1.ngr() != null)
                 {
                     global::DiscardedObjectsHospice* pDiscardedObjectsHospice = global::Module1.liu(global::Module1.ngr());
-                    object_safeToDelete = m_pOwnedObject;
                     global::Module1.jmo(pDiscardedObjectsHospice, object_safeToDelete);
                 }
                 else if (global::Module1.ngq())
                 {
-                    object_safeToDelete = m_pOwnedObject;
-                    global::RebarContainerParameterManager* unmanaged = object_safeToDelete;
-
-                    if (unmanaged != (global::RebarContainerParameterManager*)0)
-                    {
-                        global::Module1.DestroyRebarContainerParameterManager(unmanaged);
-                        global::Module1.FreeRebarContainerParameterManager((void*)unmanaged);
-                    }
+                    global::Module1.DestroyRebarContainerParameterManager(object_safeToDelete);
+                    global::Module1.FreeRebarContainerParameterManager(object_safeToDelete);
                 }
             
                 m_pOwnedObject = (global::RebarContainerParameterManager*)0;

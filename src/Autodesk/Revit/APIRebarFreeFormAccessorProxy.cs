@@ -45,9 +45,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
         /// </summary>
         internal unsafe RebarFreeFormAccessor* getValidPtr()
         {
-            Module1.validateManagedInstance((void*)m_weakPtr);
+            Module1.validateManagedInstance(m_weakPtr);
             RebarFreeFormAccessor* managed=(RebarFreeFormAccessor*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance((void*)managed);
+            Module1.validateNativeInstance(managed);
 
             // Keeps this object alive until resolution has finished, so its finalizer cannot
             // delete the link mid-call.
@@ -134,28 +134,20 @@ using Autodesk.Revit.Proxy.DB.Structure;
             {
                 if (disposing)
                 {
-                    global::RebarFreeFormAccessor* pRebarFreeFormAccessor = object_safeToDelete;
                     // The accessor is torn down before its 24 bytes are freed; reversing the order
                     // would act on freed memory.
-                    global::Module1.DestroyRebarFreeFormAccessor(pRebarFreeFormAccessor);
-                    global::Module1.delete((void*)pRebarFreeFormAccessor, 24ul);
+                    global::Module1.DestroyRebarFreeFormAccessor(object_safeToDelete);
+                    global::Module1.delete(object_safeToDelete, 24ul);
                 }
                 else if (global::Module1.ngr() != null)
                 {
                     global::DiscardedObjectsHospice* pDiscardedObjectsHospice = global::Module1.liu(global::Module1.ngr());
-                    object_safeToDelete = m_pOwnedObject;
                     global::Module1.jnf(pDiscardedObjectsHospice, object_safeToDelete);
                 }
                 else if (global::Module1.ngq())
                 {
-                    object_safeToDelete = m_pOwnedObject;
-                    global::RebarFreeFormAccessor* unmanaged = object_safeToDelete;
-
-                    if (unmanaged != (global::RebarFreeFormAccessor*)0)
-                    {
-                        global::Module1.DestroyRebarFreeFormAccessor(unmanaged);
-                        global::Module1.delete((void*)unmanaged, 24ul);
-                    }
+                    global::Module1.DestroyRebarFreeFormAccessor(object_safeToDelete);
+                    global::Module1.delete(object_safeToDelete, 24ul);
                 }
             
                 // Cleared on every path, so IsValidObject then depends only on the weak reference.

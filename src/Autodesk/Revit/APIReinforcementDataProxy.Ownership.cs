@@ -27,27 +27,19 @@ namespace Autodesk.Revit.Proxy.DB.Structure
             {
                 if (disposing)
                 {
-                    global::ReinforcementData* pReinforcementData = object_safeToDelete;
                     // Torn down before being freed, through this type's own free call.
-                    global::Module1.DestroyReinforcementData(pReinforcementData);
-                    global::Module1.FreeReinforcementData((void*)pReinforcementData);
+                    global::Module1.DestroyReinforcementData(object_safeToDelete);
+                    global::Module1.FreeReinforcementData(object_safeToDelete);
                 }
                 else if (global::Module1.ngr() != null)
                 {
                     global::DiscardedObjectsHospice* pDiscardedObjectsHospice = global::Module1.liu(global::Module1.ngr());
-                    object_safeToDelete = m_pOwnedObject;
                     global::Module1.DiscardReinforcementData(pDiscardedObjectsHospice, object_safeToDelete);
                 }
                 else if (global::Module1.ngq())
                 {
-                    object_safeToDelete = m_pOwnedObject;
-                    global::ReinforcementData* unmanaged = object_safeToDelete;
-
-                    if (unmanaged != (global::ReinforcementData*)0)
-                    {
-                        global::Module1.DestroyReinforcementData(unmanaged);
-                        global::Module1.FreeReinforcementData((void*)unmanaged);
-                    }
+                    global::Module1.DestroyReinforcementData(object_safeToDelete);
+                    global::Module1.FreeReinforcementData(object_safeToDelete);
                 }
 
                 m_pOwnedObject = (global::ReinforcementData*)0;

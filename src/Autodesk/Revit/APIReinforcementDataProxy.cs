@@ -29,9 +29,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
         internal unsafe ReinforcementData* getValidPtr()
         {
-            Module1.validateManagedInstance((void*)m_weakPtr);
+            Module1.validateManagedInstance(m_weakPtr);
             ReinforcementData* managed=(ReinforcementData*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance((void*)managed);
+            Module1.validateNativeInstance(managed);
             GC.KeepAlive(this);
             return managed;
         }

@@ -49,30 +49,20 @@ namespace Autodesk.Revit.Proxy.DB.Structure
                 // and freed right away.
                 if (disposing)
                 {
-                    global::RebarConstraint* pRebarConstraint = object_safeToDelete;
                     // The object is torn down first and its 40 bytes freed only afterwards;
                     // reversing these two calls would act on freed memory.
-                    global::Module1.DestroyRebarConstraint(pRebarConstraint);
-                    global::Module1.delete((void*)pRebarConstraint, 40ul);
+                    global::Module1.DestroyRebarConstraint(object_safeToDelete);
+                    global::Module1.delete(object_safeToDelete, 40ul);
                 }
                 else if (global::Module1.ngr() != null)
                 {
                     global::DiscardedObjectsHospice* pDiscardedObjectsHospice = global::Module1.liu(global::Module1.ngr());
-                    // The field is read again instead of reusing the local; both hold the same
-                    // pointer here.
-                    object_safeToDelete = m_pOwnedObject;
                     global::Module1.jll(pDiscardedObjectsHospice, object_safeToDelete);
                 }
                 else if (global::Module1.ngq())
                 {
-                    object_safeToDelete = m_pOwnedObject;
-                    global::RebarConstraint* unmanaged = object_safeToDelete;
-
-                    if (unmanaged != (global::RebarConstraint*)0)
-                    {
-                        global::Module1.DestroyRebarConstraint(unmanaged);
-                        global::Module1.delete((void*)unmanaged, 40ul);
-                    }
+                    global::Module1.DestroyRebarConstraint(object_safeToDelete);
+                    global::Module1.delete(object_safeToDelete, 40ul);
                 }
             
                 // Clearing happens on every branch, including the one that frees nothing, so the
@@ -168,9 +158,9 @@ using Autodesk.Revit.Proxy.DB.Structure;
         /// </summary>
         internal unsafe RebarConstraintsManager* getValidPtr()
         {
-            Module1.validateManagedInstance((void*)m_weakPtr);
+            Module1.validateManagedInstance(m_weakPtr);
             RebarConstraintsManager* managed=(RebarConstraintsManager*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance((void*)managed);
+            Module1.validateNativeInstance(managed);
 
             // KeepAlive stops this object from being finalized, and the link deleted, while the
             // pointer is still being resolved.
@@ -258,28 +248,20 @@ using Autodesk.Revit.Proxy.DB.Structure;
             {
                 if (disposing)
                 {
-                    global::RebarConstraintsManager* pRebarConstraintsManager = object_safeToDelete;
                     // Torn down first, then its 48 bytes freed, in the same order as the other
                     // owning proxies.
-                    global::Module1.DestroyRebarConstraintsManager(pRebarConstraintsManager);
-                    global::Module1.delete((void*)pRebarConstraintsManager, 48ul);
+                    global::Module1.DestroyRebarConstraintsManager(object_safeToDelete);
+                    global::Module1.delete(object_safeToDelete, 48ul);
                 }
                 else if (global::Module1.ngr() != null)
                 {
                     global::DiscardedObjectsHospice* pDiscardedObjectsHospice = global::Module1.liu(global::Module1.ngr());
-                    object_safeToDelete = m_pOwnedObject;
                     global::Module1.jlv(pDiscardedObjectsHospice, object_safeToDelete);
                 }
                 else if (global::Module1.ngq())
                 {
-                    object_safeToDelete = m_pOwnedObject;
-                    global::RebarConstraintsManager* unmanaged = object_safeToDelete;
-
-                    if (unmanaged != (global::RebarConstraintsManager*)0)
-                    {
-                        global::Module1.DestroyRebarConstraintsManager(unmanaged);
-                        global::Module1.delete((void*)unmanaged, 48ul);
-                    }
+                    global::Module1.DestroyRebarConstraintsManager(object_safeToDelete);
+                    global::Module1.delete(object_safeToDelete, 48ul);
                 }
             
                 m_pOwnedObject = (global::RebarConstraintsManager*)0;

@@ -43,7 +43,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
                 if (disposing)
                 {
                     // The iterator's 24 bytes are freed at once when disposing explicitly.
-                    global::Module1.delete((void*)object_safeToDelete, 24ul);
+                    global::Module1.delete(object_safeToDelete, 24ul);
                 }
                 else if (global::Module1.ngr() != null)
                 {
@@ -51,7 +51,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
                 }
                 else if (global::Module1.ngq())
                 {
-                    global::Module1.delete((void*)m_pOwnedObject, 24ul);
+                    global::Module1.delete(m_pOwnedObject, 24ul);
                 }
             
                 // Cleared on every path, so getValidObject throws after any release.
