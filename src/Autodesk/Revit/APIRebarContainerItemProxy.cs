@@ -43,7 +43,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         [return: MarshalAs(UnmanagedType.I1)]
         internal unsafe bool isValid()
         {
-            bool valid = m_weakPtr != (ContainerItemLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            bool valid = m_weakPtr != null && Module1.lrf((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return valid;
         }
@@ -56,14 +56,14 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             try
             {
-                if (m_weakPtr!=(ContainerItemLink*)0)
+                if (m_weakPtr!=null)
                 {
                     Module1.izp(m_weakPtr,1u);
                 }
             }
             finally
             {
-                m_weakPtr=(ContainerItemLink*)0;
+                m_weakPtr=null;
             }
         }
 
@@ -124,7 +124,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             global::RebarContainerItem* object_safeToDelete = m_pOwnedObject;
 
-            if (object_safeToDelete != (global::RebarContainerItem*)0)
+            if (object_safeToDelete != null)
             {
                 if (disposing)
                 {
@@ -144,7 +144,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
                     global::Module1.FreeRebarContainerItem(object_safeToDelete);
                 }
             
-                m_pOwnedObject = (global::RebarContainerItem*)0;
+                m_pOwnedObject = null;
             }
         }
 
@@ -154,7 +154,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 /// </summary>
 public unsafe bool IsValidObject
 {
-    [return: MarshalAs(UnmanagedType.I1)] get { bool ret_val; if (m_pOwnedObject != (global::RebarContainerItem*)0) { ret_val = true; } else { ret_val=m_wpRefObject.isValid(); } GC.KeepAlive(this); return ret_val; }
+    [return: MarshalAs(UnmanagedType.I1)] get { bool ret_val; if (m_pOwnedObject != null) { ret_val = true; } else { ret_val=m_wpRefObject.isValid(); } GC.KeepAlive(this); return ret_val; }
 }
 
 
@@ -165,7 +165,7 @@ public unsafe bool IsValidObject
         {
             global::RebarContainerItem* managed;
 
-            if (m_pOwnedObject != (global::RebarContainerItem*)0)
+            if (m_pOwnedObject != null)
             {
                 managed = m_pOwnedObject;
             }
@@ -174,7 +174,7 @@ public unsafe bool IsValidObject
                 managed = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == (global::RebarContainerItem*)0)
+            if (managed == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarContainerItemProxy.cpp", 1318, "Autodesk::Revit::Proxy::DB::Structure::RebarContainerItemProxy::getValidObject"), "Cannot access disposed object of type RebarContainerItem.");
             }

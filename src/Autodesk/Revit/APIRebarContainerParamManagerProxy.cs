@@ -42,7 +42,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         [return: MarshalAs(UnmanagedType.I1)]
         internal unsafe bool isValid()
         {
-            bool valid = m_weakPtr != (ParameterManagerLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            bool valid = m_weakPtr != null && Module1.lrf((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return valid;
         }
@@ -55,14 +55,14 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             try
             {
-                if (m_weakPtr!=(ParameterManagerLink*)0)
+                if (m_weakPtr!=null)
                 {
                     Module1.izo(m_weakPtr,1u);
                 }
             }
             finally
             {
-                m_weakPtr=(ParameterManagerLink*)0;
+                m_weakPtr=null;
             }
         }
 
@@ -123,7 +123,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             global::RebarContainerParameterManager* object_safeToDelete = m_pOwnedObject;
 
-            if (object_safeToDelete != (global::RebarContainerParameterManager*)0)
+            if (object_safeToDelete != null)
             {
                 if (disposing)
                 {
@@ -143,7 +143,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
                     global::Module1.FreeRebarContainerParameterManager(object_safeToDelete);
                 }
             
-                m_pOwnedObject = (global::RebarContainerParameterManager*)0;
+                m_pOwnedObject = null;
             }
         }
 
@@ -153,7 +153,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 /// </summary>
 public unsafe bool IsValidObject
 {
-    [return: MarshalAs(UnmanagedType.I1)] get { bool ret_val; if (m_pOwnedObject != (global::RebarContainerParameterManager*)0) { ret_val = true; } else { ret_val=m_wpRefObject.isValid(); } GC.KeepAlive(this); return ret_val; }
+    [return: MarshalAs(UnmanagedType.I1)] get { bool ret_val; if (m_pOwnedObject != null) { ret_val = true; } else { ret_val=m_wpRefObject.isValid(); } GC.KeepAlive(this); return ret_val; }
 }
 
 
@@ -165,7 +165,7 @@ public unsafe bool IsValidObject
         {
             global::RebarContainerParameterManager* managed;
 
-            if (m_pOwnedObject != (global::RebarContainerParameterManager*)0)
+            if (m_pOwnedObject != null)
             {
                 managed = m_pOwnedObject;
             }
@@ -174,7 +174,7 @@ public unsafe bool IsValidObject
                 managed = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == (global::RebarContainerParameterManager*)0)
+            if (managed == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarContainerParamManagerProxy.cpp", 388, "Autodesk::Revit::Proxy::DB::Structure::RebarContainerParameterManagerProxy::getValidObject"), "Cannot access disposed object of type RebarContainerParameterManager.");
             }

@@ -34,7 +34,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         [return: MarshalAs(UnmanagedType.I1)]
         internal unsafe bool isValid()
         {
-            bool valid = m_weakPtr != (FreeFormAccessorLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            bool valid = m_weakPtr != null && Module1.lrf((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return valid;
         }
@@ -63,14 +63,14 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             try
             {
-                if (m_weakPtr!=(FreeFormAccessorLink*)0)
+                if (m_weakPtr!=null)
                 {
                     Module1.izm(m_weakPtr,1u);
                 }
             }
             finally
             {
-                m_weakPtr=(FreeFormAccessorLink*)0;
+                m_weakPtr=null;
             }
         }
 
@@ -130,7 +130,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             global::RebarFreeFormAccessor* object_safeToDelete = m_pOwnedObject;
 
-            if (object_safeToDelete != (global::RebarFreeFormAccessor*)0)
+            if (object_safeToDelete != null)
             {
                 if (disposing)
                 {
@@ -151,13 +151,13 @@ using Autodesk.Revit.Proxy.DB.Structure;
                 }
             
                 // Cleared on every path, so IsValidObject then depends only on the weak reference.
-                m_pOwnedObject = (global::RebarFreeFormAccessor*)0;
+                m_pOwnedObject = null;
             }
         }
 
 public unsafe bool IsValidObject
 {
-    [return: MarshalAs(UnmanagedType.I1)] get { bool ret_val; if (m_pOwnedObject != (global::RebarFreeFormAccessor*)0) { ret_val = true; } else { ret_val=m_wpRefObject.isValid(); } GC.KeepAlive(this); return ret_val; }
+    [return: MarshalAs(UnmanagedType.I1)] get { bool ret_val; if (m_pOwnedObject != null) { ret_val = true; } else { ret_val=m_wpRefObject.isValid(); } GC.KeepAlive(this); return ret_val; }
 }
 
 
@@ -165,7 +165,7 @@ public unsafe bool IsValidObject
         {
             global::RebarFreeFormAccessor* managed;
 
-            if (m_pOwnedObject != (global::RebarFreeFormAccessor*)0)
+            if (m_pOwnedObject != null)
             {
                 managed = m_pOwnedObject;
             }
@@ -174,7 +174,7 @@ public unsafe bool IsValidObject
                 managed = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == (global::RebarFreeFormAccessor*)0)
+            if (managed == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarFreeFormAccessorProxy.cpp", 827, "Autodesk::Revit::Proxy::DB::Structure::RebarFreeFormAccessorProxy::getValidObject"), "Cannot access disposed object of type RebarFreeFormAccessor.");
             }
@@ -249,14 +249,14 @@ namespace Autodesk.Revit
         {
             try
             {
-                if (m_weakPtr!=(NativeLink*)0)
+                if (m_weakPtr!=null)
                 {
                     Module1.izl(m_weakPtr,1u);
                 }
             }
             finally
             {
-                m_weakPtr=(NativeLink*)0;
+                m_weakPtr=null;
             }
         }
 

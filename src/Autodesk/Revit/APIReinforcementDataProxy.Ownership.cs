@@ -23,7 +23,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         {
             global::ReinforcementData* object_safeToDelete = m_pOwnedObject;
 
-            if (object_safeToDelete != (global::ReinforcementData*)0)
+            if (object_safeToDelete != null)
             {
                 if (disposing)
                 {
@@ -42,7 +42,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
                     global::Module1.FreeReinforcementData(object_safeToDelete);
                 }
 
-                m_pOwnedObject = (global::ReinforcementData*)0;
+                m_pOwnedObject = null;
             }
         }
     }

@@ -42,7 +42,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         [return: MarshalAs(UnmanagedType.I1)]
         internal unsafe bool isValid()
         {
-            bool valid = m_weakPtr != (ReinforcementDataLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            bool valid = m_weakPtr != null && Module1.lrf((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return valid;
         }
@@ -55,14 +55,14 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             try
             {
-                if (m_weakPtr!=(ReinforcementDataLink*)0)
+                if (m_weakPtr!=null)
                 {
                     Module1.izn(m_weakPtr,1u);
                 }
             }
             finally
             {
-                m_weakPtr=(ReinforcementDataLink*)0;
+                m_weakPtr=null;
             }
         }
 
@@ -107,7 +107,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 /// </summary>
 public unsafe bool IsValidObject
 {
-    [return: MarshalAs(UnmanagedType.I1)] get { bool ret_val; if (m_pOwnedObject != (global::ReinforcementData*)0) { ret_val = true; } else { ret_val=m_wpRefObject.isValid(); } GC.KeepAlive(this); return ret_val; }
+    [return: MarshalAs(UnmanagedType.I1)] get { bool ret_val; if (m_pOwnedObject != null) { ret_val = true; } else { ret_val=m_wpRefObject.isValid(); } GC.KeepAlive(this); return ret_val; }
 }
 
 
@@ -119,7 +119,7 @@ public unsafe bool IsValidObject
         {
             global::ReinforcementData* managed;
 
-            if (m_pOwnedObject != (global::ReinforcementData*)0)
+            if (m_pOwnedObject != null)
             {
                 managed = m_pOwnedObject;
             }
@@ -128,7 +128,7 @@ public unsafe bool IsValidObject
                 managed = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == (global::ReinforcementData*)0)
+            if (managed == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIReinforcementDataProxy.cpp", 70, "Autodesk::Revit::Proxy::DB::Structure::ReinforcementDataProxy::getValidObject"), "Cannot access disposed object of type ReinforcementData.");
             }

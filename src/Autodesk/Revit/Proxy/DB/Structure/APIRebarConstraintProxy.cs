@@ -29,7 +29,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         {
             this.m_pOwnedObject = @object;
 
-            if (@object == (global::RebarConstraint*)0)
+            if (@object == null)
             {
                 throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarConstraintProxy.cpp", 44, "Autodesk::Revit::Proxy::DB::Structure::RebarConstraintProxy::RebarConstraintProxy"), nameof(@object));
             }
@@ -43,7 +43,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         {
             global::RebarConstraint* object_safeToDelete = m_pOwnedObject;
 
-            if (object_safeToDelete != (global::RebarConstraint*)0)
+            if (object_safeToDelete != null)
             {
                 // Explicit Dispose runs on the caller's thread, so the native object is torn down
                 // and freed right away.
@@ -67,7 +67,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
             
                 // Clearing happens on every branch, including the one that frees nothing, so the
                 // proxy always reads as disposed afterwards.
-                m_pOwnedObject = (global::RebarConstraint*)0;
+                m_pOwnedObject = null;
             }
         }
 
@@ -77,7 +77,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         /// </summary>
         protected unsafe global::RebarConstraint* getValidObject()
         {
-            if (m_pOwnedObject == (global::RebarConstraint*)0)
+            if (m_pOwnedObject == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarConstraintProxy.cpp", 989, "Autodesk::Revit::Proxy::DB::Structure::RebarConstraintProxy::getValidObject"), "Cannot access disposed object of type RebarConstraint.");
             }
@@ -147,7 +147,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         [return: MarshalAs(UnmanagedType.I1)]
         internal unsafe bool isValid()
         {
-            bool valid = m_weakPtr != (ConstraintsManagerLink*)0 && Module1.lrf((ProxyLink*)m_weakPtr) != null;
+            bool valid = m_weakPtr != null && Module1.lrf((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return valid;
         }
@@ -176,14 +176,14 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             try
             {
-                if (m_weakPtr!=(ConstraintsManagerLink*)0)
+                if (m_weakPtr!=null)
                 {
                     Module1.izq(m_weakPtr,1u);
                 }
             }
             finally
             {
-                m_weakPtr=(ConstraintsManagerLink*)0;
+                m_weakPtr=null;
             }
         }
 
@@ -244,7 +244,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
         {
             global::RebarConstraintsManager* object_safeToDelete = m_pOwnedObject;
 
-            if (object_safeToDelete != (global::RebarConstraintsManager*)0)
+            if (object_safeToDelete != null)
             {
                 if (disposing)
                 {
@@ -264,7 +264,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
                     global::Module1.delete(object_safeToDelete, 48ul);
                 }
             
-                m_pOwnedObject = (global::RebarConstraintsManager*)0;
+                m_pOwnedObject = null;
             }
         }
 
@@ -274,7 +274,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 /// </summary>
 public unsafe bool IsValidObject
 {
-    [return: MarshalAs(UnmanagedType.I1)] get { if (m_pOwnedObject != (global::RebarConstraintsManager*)0) { return true; } bool ret_val=m_wpRefObject.isValid(); GC.KeepAlive(this); return ret_val; }
+    [return: MarshalAs(UnmanagedType.I1)] get { if (m_pOwnedObject != null) { return true; } bool ret_val=m_wpRefObject.isValid(); GC.KeepAlive(this); return ret_val; }
 }
 
 
@@ -286,7 +286,7 @@ public unsafe bool IsValidObject
         {
             global::RebarConstraintsManager* managed;
 
-            if (m_pOwnedObject != (global::RebarConstraintsManager*)0)
+            if (m_pOwnedObject != null)
             {
                 managed = m_pOwnedObject;
             }
@@ -295,7 +295,7 @@ public unsafe bool IsValidObject
                 managed = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == (global::RebarConstraintsManager*)0)
+            if (managed == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarConstraintsManagerProxy.cpp", 467, "Autodesk::Revit::Proxy::DB::Structure::RebarConstraintsManagerProxy::getValidObject"), "Cannot access disposed object of type RebarConstraintsManager.");
             }

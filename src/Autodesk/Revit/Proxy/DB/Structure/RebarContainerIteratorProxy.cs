@@ -28,7 +28,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         {
             this.m_pOwnedObject = @object;
 
-            if (@object == (global::RebarContainerCIter*)0)
+            if (@object == null)
             {
                 throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarContainerProxy.cpp", 0, "Autodesk::Revit::Proxy::DB::Structure::RebarContainerIteratorProxy::RebarContainerIteratorProxy"), nameof(@object));
             }
@@ -38,7 +38,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         {
             global::RebarContainerCIter* object_safeToDelete = m_pOwnedObject;
 
-            if (object_safeToDelete != (global::RebarContainerCIter*)0)
+            if (object_safeToDelete != null)
             {
                 if (disposing)
                 {
@@ -55,7 +55,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
                 }
             
                 // Cleared on every path, so getValidObject throws after any release.
-                m_pOwnedObject = (global::RebarContainerCIter*)0;
+                m_pOwnedObject = null;
             }
         }
 
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure
         /// </summary>
         protected unsafe global::RebarContainerCIter* getValidObject()
         {
-            if (m_pOwnedObject == (global::RebarContainerCIter*)0)
+            if (m_pOwnedObject == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarContainerProxy.cpp", 720, "Autodesk::Revit::Proxy::DB::Structure::RebarContainerIteratorProxy::getValidObject"), "Cannot access disposed object of type RebarContainerCIter.");
             }
