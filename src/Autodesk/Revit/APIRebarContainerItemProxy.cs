@@ -31,10 +31,10 @@ using Autodesk.Revit.Proxy.DB.Structure;
         internal unsafe RebarContainerItem* getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            RebarContainerItem* managed=(RebarContainerItem*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance(managed);
+            RebarContainerItem* pNativeObj=(RebarContainerItem*)Module1.lrf((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(pNativeObj);
             GC.KeepAlive(this);
-            return managed;
+            return pNativeObj;
         }
 
         /// <summary>
@@ -163,25 +163,25 @@ public unsafe bool IsValidObject
         /// </summary>
         protected unsafe global::RebarContainerItem* getValidObject()
         {
-            global::RebarContainerItem* managed;
+            global::RebarContainerItem* pNativeObj;
 
             if (m_pOwnedObject != null)
             {
-                managed = m_pOwnedObject;
+                pNativeObj = m_pOwnedObject;
             }
             else
             {
-                managed = m_wpRefObject.getValidPtr();
+                pNativeObj = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == null)
+            if (pNativeObj == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarContainerItemProxy.cpp", 1318, "Autodesk::Revit::Proxy::DB::Structure::RebarContainerItemProxy::getValidObject"), "Cannot access disposed object of type RebarContainerItem.");
             }
 
             GC.KeepAlive(this);
 
-            return managed;
+            return pNativeObj;
         }
 
         internal unsafe global::RebarContainerItem* getNativeObjectAsRebarContainerItem()

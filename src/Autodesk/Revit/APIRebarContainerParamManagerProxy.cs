@@ -30,10 +30,10 @@ using Autodesk.Revit.Proxy.DB.Structure;
         internal unsafe RebarContainerParameterManager* getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            RebarContainerParameterManager* managed=(RebarContainerParameterManager*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance(managed);
+            RebarContainerParameterManager* pNativeObj=(RebarContainerParameterManager*)Module1.lrf((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(pNativeObj);
             GC.KeepAlive(this);
-            return managed;
+            return pNativeObj;
         }
 
         /// <summary>
@@ -163,25 +163,25 @@ public unsafe bool IsValidObject
         /// </summary>
         protected unsafe global::RebarContainerParameterManager* getValidObject()
         {
-            global::RebarContainerParameterManager* managed;
+            global::RebarContainerParameterManager* pNativeObj;
 
             if (m_pOwnedObject != null)
             {
-                managed = m_pOwnedObject;
+                pNativeObj = m_pOwnedObject;
             }
             else
             {
-                managed = m_wpRefObject.getValidPtr();
+                pNativeObj = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == null)
+            if (pNativeObj == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarContainerParamManagerProxy.cpp", 388, "Autodesk::Revit::Proxy::DB::Structure::RebarContainerParameterManagerProxy::getValidObject"), "Cannot access disposed object of type RebarContainerParameterManager.");
             }
 
             GC.KeepAlive(this);
 
-            return managed;
+            return pNativeObj;
         }
 
         internal unsafe global::RebarContainerParameterManager* getNativeObjectAsRebarContainerParameterManager()

@@ -46,13 +46,13 @@ using Autodesk.Revit.Proxy.DB.Structure;
         internal unsafe RebarFreeFormAccessor* getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            RebarFreeFormAccessor* managed=(RebarFreeFormAccessor*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance(managed);
+            RebarFreeFormAccessor* pNativeObj=(RebarFreeFormAccessor*)Module1.lrf((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(pNativeObj);
 
             // Keeps this object alive until resolution has finished, so its finalizer cannot
             // delete the link mid-call.
             GC.KeepAlive(this);
-            return managed;
+            return pNativeObj;
         }
 
         /// <summary>
@@ -163,25 +163,25 @@ public unsafe bool IsValidObject
 
         protected unsafe global::RebarFreeFormAccessor* getValidObject()
         {
-            global::RebarFreeFormAccessor* managed;
+            global::RebarFreeFormAccessor* pNativeObj;
 
             if (m_pOwnedObject != null)
             {
-                managed = m_pOwnedObject;
+                pNativeObj = m_pOwnedObject;
             }
             else
             {
-                managed = m_wpRefObject.getValidPtr();
+                pNativeObj = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == null)
+            if (pNativeObj == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarFreeFormAccessorProxy.cpp", 827, "Autodesk::Revit::Proxy::DB::Structure::RebarFreeFormAccessorProxy::getValidObject"), "Cannot access disposed object of type RebarFreeFormAccessor.");
             }
 
             GC.KeepAlive(this);
 
-            return managed;
+            return pNativeObj;
         }
 
         internal unsafe global::RebarFreeFormAccessor* getNativeObjectAsRebarFreeFormAccessor()

@@ -30,10 +30,10 @@ using Autodesk.Revit.Proxy.DB.Structure;
         internal unsafe ReinforcementData* getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            ReinforcementData* managed=(ReinforcementData*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance(managed);
+            ReinforcementData* pNativeObj=(ReinforcementData*)Module1.lrf((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(pNativeObj);
             GC.KeepAlive(this);
-            return managed;
+            return pNativeObj;
         }
 
         /// <summary>
@@ -117,25 +117,25 @@ public unsafe bool IsValidObject
         /// </summary>
         protected unsafe global::ReinforcementData* getValidObject()
         {
-            global::ReinforcementData* managed;
+            global::ReinforcementData* pNativeObj;
 
             if (m_pOwnedObject != null)
             {
-                managed = m_pOwnedObject;
+                pNativeObj = m_pOwnedObject;
             }
             else
             {
-                managed = m_wpRefObject.getValidPtr();
+                pNativeObj = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == null)
+            if (pNativeObj == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIReinforcementDataProxy.cpp", 70, "Autodesk::Revit::Proxy::DB::Structure::ReinforcementDataProxy::getValidObject"), "Cannot access disposed object of type ReinforcementData.");
             }
 
             GC.KeepAlive(this);
 
-            return managed;
+            return pNativeObj;
         }
 
         internal unsafe global::ReinforcementData* getNativeObjectAsReinforcementData()

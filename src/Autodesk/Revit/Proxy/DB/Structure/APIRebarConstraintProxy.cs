@@ -159,13 +159,13 @@ using Autodesk.Revit.Proxy.DB.Structure;
         internal unsafe RebarConstraintsManager* getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            RebarConstraintsManager* managed=(RebarConstraintsManager*)Module1.lrf((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance(managed);
+            RebarConstraintsManager* pNativeObj=(RebarConstraintsManager*)Module1.lrf((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(pNativeObj);
 
             // KeepAlive stops this object from being finalized, and the link deleted, while the
             // pointer is still being resolved.
             GC.KeepAlive(this);
-            return managed;
+            return pNativeObj;
         }
 
         /// <summary>
@@ -284,18 +284,18 @@ public unsafe bool IsValidObject
         /// </summary>
         protected unsafe global::RebarConstraintsManager* getValidObject()
         {
-            global::RebarConstraintsManager* managed;
+            global::RebarConstraintsManager* pNativeObj;
 
             if (m_pOwnedObject != null)
             {
-                managed = m_pOwnedObject;
+                pNativeObj = m_pOwnedObject;
             }
             else
             {
-                managed = m_wpRefObject.getValidPtr();
+                pNativeObj = m_wpRefObject.getValidPtr();
             }
 
-            if (managed == null)
+            if (pNativeObj == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Rebar\\RebarDBAPI\\gensrc\\APIRebarConstraintsManagerProxy.cpp", 467, "Autodesk::Revit::Proxy::DB::Structure::RebarConstraintsManagerProxy::getValidObject"), "Cannot access disposed object of type RebarConstraintsManager.");
             }
@@ -304,7 +304,7 @@ public unsafe bool IsValidObject
             // obtained.
             GC.KeepAlive(this);
 
-            return managed;
+            return pNativeObj;
         }
 
         internal unsafe global::RebarConstraintsManager* getNativeObjectAsRebarConstraintsManager()
