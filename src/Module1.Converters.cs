@@ -325,12 +325,9 @@ internal unsafe partial class Module1 {
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("NDepend.Analysis","ND1103:MissingAssemblyCLSCompliant","")]
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("NDepend.Analysis","ND1103:MissingTypeCLSCompliant","")]
   internal static void CreateRebarSpliceServerBridge() {
-    {
-      // Calls the splice bridge creator each time this runs; this method does not guard against
-      // repeated calls.
-      IRebarSpliceServerBridgeCreator.create();
-      return;
-    }
+    // Calls the splice bridge creator each time this runs; this method does not guard against
+    // repeated calls.
+    IRebarSpliceServerBridgeCreator.create();
   }
 
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("NDepend.Analysis","ND1103:MissingAssemblyCLSCompliant","")]
@@ -520,12 +517,9 @@ internal unsafe partial class Module1 {
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("NDepend.Analysis","ND1103:MissingAssemblyCLSCompliant","")]
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("NDepend.Analysis","ND1103:MissingTypeCLSCompliant","")]
   internal static void CreateRebarUpdateServerBridge() {
-    {
-      // Calls the update bridge creator each time this runs; this method does not guard against
-      // repeated calls.
-      IRebarUpdateServerBridgeCreator.create();
-      return;
-    }
+    // Calls the update bridge creator each time this runs; this method does not guard against
+    // repeated calls.
+    IRebarUpdateServerBridgeCreator.create();
   }
 
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("NDepend.Analysis","ND1103:MissingAssemblyCLSCompliant","")]

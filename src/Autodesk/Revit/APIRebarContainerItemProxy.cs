@@ -13,7 +13,6 @@ using Autodesk.Revit.Proxy.Exceptions;
 
 namespace Autodesk.Revit
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// A non-owning link to a native container item; deleting it releases only the link, never the
@@ -95,7 +94,6 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.Proxy.DB.Structure
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// Either owns its item or reaches it through the weak reference; owning takes priority, and

@@ -13,7 +13,6 @@ using Autodesk.Revit.Proxy.Exceptions;
 
 namespace Autodesk.Revit
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// A non-owning link to a native parameter manager; deleting it frees only the link.
@@ -94,7 +93,6 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.Proxy.DB.Structure
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// Either owns the parameter manager or follows it weakly; an owned pointer wins in every

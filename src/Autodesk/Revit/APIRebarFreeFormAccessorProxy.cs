@@ -13,7 +13,6 @@ using Autodesk.Revit.Proxy.Exceptions;
 
 namespace Autodesk.Revit
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// A non-owning link to a native free-form accessor that can be destroyed while this reference
@@ -102,7 +101,6 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.Proxy.DB.Structure
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// Either owns an accessor or follows one weakly; getValidObject tries the owned pointer first.

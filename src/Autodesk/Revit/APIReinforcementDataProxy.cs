@@ -13,7 +13,6 @@ using Autodesk.Revit.Proxy.Exceptions;
 
 namespace Autodesk.Revit
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// A non-owning link to native reinforcement data; deleting it frees only the link.
@@ -94,7 +93,6 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.Proxy.DB.Structure
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     internal partial class ReinforcementDataProxy : IDisposable
     {

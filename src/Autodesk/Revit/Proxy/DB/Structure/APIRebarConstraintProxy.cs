@@ -126,7 +126,6 @@ namespace Autodesk.Revit.Proxy.DB.Structure
 
 namespace Autodesk.Revit
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// Holds a non-owning link to a native constraints manager; the manager can go away while this
@@ -215,7 +214,6 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.Proxy.DB.Structure
 {
-using Autodesk.Revit.Proxy.DB.Structure;
 
     /// <summary>
     /// Either owns its manager (m_pOwnedObject set) or only watches one through the weak reference;
